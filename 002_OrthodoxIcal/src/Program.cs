@@ -1,0 +1,19 @@
+using System;
+using System.Windows.Forms;
+
+namespace OrthodoxIcal;
+
+internal static class Program
+{
+    /// <summary>
+    /// Windows Forms needs a single-threaded apartment on the UI thread.
+    /// </summary>
+    [STAThread]
+    private static void Main()
+    {
+        Application.EnableVisualStyles();
+        // This must run before any window is created.
+        Application.SetCompatibleTextRenderingDefault(false);
+        Application.Run(new FormMain());
+    }
+}
