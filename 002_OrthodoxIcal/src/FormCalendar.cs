@@ -188,7 +188,7 @@ namespace OrthodoxIcal {
                     datee = events.Items[i].End.GetDate(year+1);
                 }
 
-                if (ekind == EventKinds.Event) {
+                if (ekind == EventKinds.SingleDay) {
                     if (dateItemsMap.ContainsKey(dates)) {
                         CalendarCell cc = dateItemsMap[dates];
 

@@ -76,7 +76,7 @@ namespace OrthodoxIcal
 			{
 				Event e = (Event)lvEvents.SelectedItems[0].Tag;
 				lbStart.Text = e.Start.ToString();
-				if (e.Kind == EventKinds.Day)
+				if (e.Kind == EventKinds.SingleDay)
 				{
 					lbEnd.Text = "в тот же день";
 					lbEnd.ForeColor = SystemColors.GrayText;
