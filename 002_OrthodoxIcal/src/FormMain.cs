@@ -163,9 +163,10 @@ namespace OrthodoxIcal
 			// toolbar, ends at the "start" caption and keeps the same left margin on both sides.
 			// For example, the designer sizes (643 wide, caption at x 7, y 389, toolbar bottom 33)
 			// give a list at 7,38 sized 629×346.
+			// The size handler is attached before SetBounds, so the column follows these bounds.
+			lvEvents.ClientSizeChanged += new EventHandler(lvEvents_ClientSizeChanged);
 			lvEvents.SetBounds(lbStartText.Left, tsButtons.Bottom + 5, ClientSize.Width - lbStartText.Left * 2, lbStartText.Top - tsButtons.Bottom - 5);
 			lvEvents.ItemSelectionChanged += new ListViewItemSelectionChangedEventHandler (lvEvents_ItemSelectionChanged);
-			lvEvents.ClientSizeChanged += new EventHandler(lvEvents_ClientSizeChanged);
 
 			lvEvents.DoubleClick += new System.EventHandler(sbEventEdit_Click);
 			lvEvents.DrawItem += new DrawListViewItemEventHandler(lvEvents_DrawItem);
@@ -177,21 +178,23 @@ namespace OrthodoxIcal
 		
 		void lvEvents_DrawItem(object sender, DrawListViewItemEventArgs e)
 		{
+			// Each colour is assigned only when it differs: every assignment invalidates the list, so
+			// assigning on each paint would repaint it without end.
 			if (e.Item.Selected && e.Item.ListView.Focused)
 			{
-				e.Item.BackColor = SystemColors.Highlight;
-				e.Item.ForeColor = SystemColors.HighlightText;
+				if (e.Item.BackColor != SystemColors.Highlight) e.Item.BackColor = SystemColors.Highlight;
+				if (e.Item.ForeColor != SystemColors.HighlightText) e.Item.ForeColor = SystemColors.HighlightText;
 			}
 			else
 				if (e.Item.Selected && !e.Item.ListView.Focused)
 				{
-					e.Item.BackColor = SystemColors.Control;
-					e.Item.ForeColor = e.Item.ListView.ForeColor;
+					if (e.Item.BackColor != SystemColors.Control) e.Item.BackColor = SystemColors.Control;
+					if (e.Item.ForeColor != e.Item.ListView.ForeColor) e.Item.ForeColor = e.Item.ListView.ForeColor;
 				}
 				else
 				{
-					e.Item.BackColor = e.Item.ListView.BackColor;
-					e.Item.ForeColor = e.Item.ListView.ForeColor;
+					if (e.Item.BackColor != e.Item.ListView.BackColor) e.Item.BackColor = e.Item.ListView.BackColor;
+					if (e.Item.ForeColor != e.Item.ListView.ForeColor) e.Item.ForeColor = e.Item.ListView.ForeColor;
 				}
 			
 			Event evt = (Event)e.Item.Tag;
