@@ -207,7 +207,7 @@ namespace OrthodoxIcal
                     {
                         // Walks every day of the inclusive span and emits a one-day event for each
                         // match of item.Day.
-                        while (start <= end)
+                        while (start < end)
                         {
                             if (start.DayOfWeek == item.Day)
                                 AddIcsEvent(start, start.AddDays(1), item.Title, combine, splitter);
