@@ -205,7 +205,7 @@ namespace OrthodoxIcal
                         AddIcsEvent(start, end, item.Title, combine, splitter);
                     if (item.Kind == EventKinds.DayInPeriod)
                     {
-                        // Walks every day of the inclusive span and emits a one-day event for each
+                        // Walks every day up to the exclusive end and emits a one-day event for each
                         // match of item.Day.
                         while (start < end)
                         {
