@@ -183,24 +183,30 @@ public class MainWindowJobs : IDisposable
     [Fact]
     public void ExportWritesChosenCategoryAndRemembersFileName()
     {
-        string file = Path.Combine(Path.GetTempPath(), "Посты (2026).ics"), message = null;
-        File.Delete(file);
+        string fasts = Path.Combine(Path.GetTempPath(), "Посты (2026).ics"), none = Path.Combine(Path.GetTempPath(), "Без категории (2026).ics"), message = null;
+        File.Delete(fasts);
+        File.Delete(none);
         Ui.Expect("FormExport", f =>
         {
             Ui.Find<TextBox>(f, "tbFilename").Text = Path.Combine(Path.GetTempPath(), "x.ics");
-            Ui.Find<ListBox>(f, "lxCats").SelectedItem = "Посты";
             Ui.Find<NumericUpDown>(f, "udYear").Value = 2026;
-            Ui.Find<Button>(f, "btExport").PerformClick();
+            foreach (var cat in new[] { "Посты", "Без категории" })
+            {
+                Ui.Find<ListBox>(f, "lxCats").SelectedItem = cat;
+                Ui.Find<Button>(f, "btExport").PerformClick();
+            }
             Ui.Find<Button>(f, "btCancel").PerformClick();
         });
         Ui.Expect("MessageBoxForm", f => { message = Ui.MessageText(f); f.DialogResult = DialogResult.OK; });
+        Ui.Expect("MessageBoxForm", f => f.DialogResult = DialogResult.OK);
         Ui.Key(main, Keys.F9);
         Ui.AssertAnswered();
         Assert.Equal("Экспорт событий успешно завершён!", message);
-        var ics = File.ReadAllText(file);
+        var ics = File.ReadAllText(fasts);
         Assert.Contains("SUMMARY:Великий пост", ics);
         Assert.DoesNotContain("SUMMARY:Пасха", ics);
-        Assert.Equal(file, new ConfigFile(Path.Combine(Ui.DataFolder, "config.xml")).GetOption("export.filename", ""));
+        Assert.Contains("SUMMARY:Прощёное воскресенье", File.ReadAllText(none));
+        Assert.Equal(none, new ConfigFile(Path.Combine(Ui.DataFolder, "config.xml")).GetOption("export.filename", ""));
     }
 
     [Fact]
