@@ -32,6 +32,15 @@ public class MainWindowJobs : IDisposable
         var dates = list.Items.Cast<ListViewItem>().Select(i => ((Event)i.Tag).Start.GetDate(DateTime.Now.Year)).ToList();
         Assert.Equal(dates.OrderBy(d => d), dates);
         Assert.Equal("Прощёное воскресенье", list.SelectedItems[0].Text);
+        Assert.Equal(list.ClientSize.Width - 5, list.Columns[0].Width);
+        // Once painted, the idle list is not painted again: paints are counted for half a second of its message loop.
+        int paints = 0, ticks = 0;
+        list.DrawItem += (sender, e) => paints++;
+        using var timer = new System.Windows.Forms.Timer { Interval = 500 };
+        timer.Tick += (sender, e) => { if (++ticks == 1) paints = 0; else Application.ExitThread(); };
+        timer.Start();
+        Application.Run(main);
+        Assert.Equal(0, paints);
     }
 
     [Fact]

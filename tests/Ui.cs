@@ -74,7 +74,6 @@ static class Ui
         Expect("MessageBoxForm", f => f.DialogResult = DialogResult.Yes);
         var main = new FormMain();
         main.Show();
-        Application.DoEvents();
         AssertAnswered();
         return main;
     }
