@@ -46,6 +46,7 @@ public class MainWindowJobs : IDisposable
     [Fact]
     public void FilterKeepsTitlesContainingTextIgnoringCase()
     {
+        Assert.Equal(100, Ui.Tool(main, "tbFilter").Width);
         Ui.Tool(main, "tbFilter").Text = "ПОСТ";
         Assert.Equal(new[] { "Великий пост", "Петров пост", "Рождественский пост", "Успенский пост" }, Ui.Titles(main).OrderBy(t => t));
     }

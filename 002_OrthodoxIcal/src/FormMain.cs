@@ -25,6 +25,9 @@ namespace OrthodoxIcal
 			// The InitializeComponent() call is required for Windows Forms designer support.
 			//
 			InitializeComponent();
+			// Mono lays out a toolbar text box at its text box's preferred width, which is zero, so the
+			// designer's width is kept as the minimum.
+			tbFilter.TextBox.MinimumSize = new Size(100, 0);
 			CreateListViewControl();
 			SetDoubleBuffered(lvEvents);
 			config = new ConfigFiles.ConfigFile("ZenreTro.com", "OrthodoxIcal");
