@@ -193,12 +193,10 @@ public class MainWindowJobs : IDisposable
     [Fact]
     public void ExportWritesChosenCategoryAndRemembersFileName()
     {
-        string fasts = Path.Combine(Path.GetTempPath(), "Посты (2026).ics"), none = Path.Combine(Path.GetTempPath(), "Без категории (2026).ics"), message = null;
-        File.Delete(fasts);
-        File.Delete(none);
+        string fasts = Path.Combine(Ui.DataFolder, "Посты (2026).ics"), none = Path.Combine(Ui.DataFolder, "Без категории (2026).ics"), message = null;
         Ui.Expect("FormExport", f =>
         {
-            Ui.Find<TextBox>(f, "tbFilename").Text = Path.Combine(Path.GetTempPath(), "x.ics");
+            Ui.Find<TextBox>(f, "tbFilename").Text = Path.Combine(Ui.DataFolder, "x.ics");
             Ui.Find<NumericUpDown>(f, "udYear").Value = 2026;
             foreach (var cat in new[] { "Посты", "Без категории" })
             {

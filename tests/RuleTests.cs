@@ -236,7 +236,7 @@ public class ExportDialogRules
     [Fact]
     public void EmptyFileNameShowsTheErrorMessage()
     {
-        var events = new Events(Path.GetTempFileName());
+        var events = new Events("events.xml");
         events.Items.Add(new Event { Title = "A", Start = new FlexDate { Kind = DateKinds.Fixed } });
         using var form = new FormExport { events = events, Cats = { "Без категории" }, GroupWithoutCatTitle = "Без категории" };
         string message = null;
