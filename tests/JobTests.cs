@@ -126,6 +126,7 @@ public class MainWindowJobs : IDisposable
         Ui.Expect("FormEvent", f =>
         {
             Ui.Find<TextBox>(f, "tbTitle").Text = "Покров";
+            Ui.Find<ComboBox>(f, "cbCat").Text = "Местные праздники";
             Ui.Click(Ui.Find<Label>(f, "lbEventStart"));
             Ui.Find<Button>(f, "btOk").PerformClick();
         });
@@ -139,8 +140,9 @@ public class MainWindowJobs : IDisposable
         Ui.Key(main, Keys.Enter);
         Ui.AssertAnswered();
         var saved = Ui.Saved().Single(e => e.Title == "Покров");
-        Assert.Equal((DateKinds.Fixed, 2, 1), (saved.Start.Kind, saved.Start.Day, saved.Start.Month));
+        Assert.Equal((DateKinds.Fixed, 2, 1, "Местные праздники"), (saved.Start.Kind, saved.Start.Day, saved.Start.Month, saved.Cat));
         Assert.DoesNotContain("Покров Пресвятой Богородицы", Ui.Titles(main));
+        Assert.Equal("Местные праздники", Ui.List(main).SelectedItems[0].Group?.Header);
         var dates = Ui.List(main).Items.Cast<ListViewItem>().Select(i => ((Event)i.Tag).Start.GetDate(DateTime.Now.Year)).ToList();
         Assert.Equal(dates.OrderBy(d => d), dates);
     }

@@ -291,11 +291,13 @@ namespace OrthodoxIcal
 				if (form.ShowDialog() == DialogResult.OK)
 				{
 					evt.Assign(form.Data);
-					// The item keeps its place in the events list; only its text and group change,
-					// and sorting again moves it to its new position.
+					// The item keeps its place in the events list; only its text changes, and sorting
+					// again moves it to its new position. Groups are rebuilt after the sort, because
+					// the new category may have no group yet and Mono sorts the list again as each
+					// item's group is set, which would skip an item that is out of place.
 					lvEvents.SelectedItems[0].Text = evt.Title;
-					lvEvents.SelectedItems[0].Group = GetGroup(evt);
 					lvEvents.Sort();
+					UpdateGroups();
 					lvEvents.EnsureVisible(lvEvents.SelectedIndices[0]);
 					UpdateDescriptions();
 					events.SaveData();
