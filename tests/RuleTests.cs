@@ -112,7 +112,7 @@ public class EventsFileRules
         var a = Make("A", "", EventKinds.SingleDay, Fixed(1, 3), Fixed(1, 3));
         var b = Make("B", "", EventKinds.SingleDay, Fixed(1, 3), Fixed(1, 3));
         var c = Make("C", "", EventKinds.SingleDay, Fixed(2, 3), Fixed(2, 3));
-        Assert.Equal(new[] { "A; B", "C" }, Export(2026, new List<string> { "" }, true, a, b, c).Select(v => v[2]));
+        Assert.Equal(new[] { @"A\; B", "C" }, Export(2026, new List<string> { "" }, true, a, b, c).Select(v => v[2]));
         Assert.Equal(new[] { "A", "B", "C" }, Export(2026, new List<string> { "" }, false, a, b, c).Select(v => v[2]));
     }
 
@@ -228,6 +228,9 @@ public class SimpleGridRules
         grid.SelectedCol = -1;
         grid.TopRow = 20;
         Assert.Equal((0, 0, 0), (grid.SelectedRow, grid.SelectedCol, grid.TopRow));
+        // In a grid lower than one row the selected row scrolls to the top, and no further.
+        grid.ClientSize = new Size(350, 20);
+        Assert.Equal((1, 0, 1), Press(Keys.Down));
     }
 }
 

@@ -60,8 +60,6 @@ static class Ui
         var error = failure;
         steps.Clear();
         failure = null;
-        // The program leaves its dialogs undisposed; Mono's finalizer would dispose them on its own thread and fail.
-        foreach (var form in handled) form.Dispose();
         handled.Clear();
         if (error != null) throw new Exception("A dialog step failed", error);
         Assert.Empty(left);

@@ -134,7 +134,7 @@ namespace OrthodoxIcal
 
         private void WriteEvent(StreamWriter writer, DateTime start, DateTime end, string title)
         {
-            DateTime Dt = DateTime.Now;
+            DateTime Dt = DateTime.UtcNow;
             writer.WriteLine("BEGIN:VEVENT");
             // UID is the export time plus a random six-digit number. UIDs therefore differ on
             // every export, and two events within one second can collide only if the random part
@@ -145,7 +145,9 @@ namespace OrthodoxIcal
             writer.WriteLine("DTEND;VALUE=DATE:" + end.ToString("yyyyMMdd"));
             // TRANSPARENT keeps these all-day entries from marking the user as busy.
             writer.WriteLine("TRANSP:TRANSPARENT");
-            writer.WriteLine("SUMMARY:" + title);
+            // Backslashes, semicolons, commas and line breaks in the title are escaped, as iCalendar
+            // requires of text values.
+            writer.WriteLine("SUMMARY:" + title.Replace("\\", "\\\\").Replace(";", "\\;").Replace(",", "\\,").Replace("\r\n", "\\n").Replace("\n", "\\n"));
             writer.WriteLine("END:VEVENT");
         }
 
@@ -180,7 +182,7 @@ namespace OrthodoxIcal
             // Rebuilt on every export, so no events carry over from a previous call.
             icsEvents = new List<OrthodoxIcal.IcsEventInfo>();
 
-            StreamWriter writer = new StreamWriter(filename);
+            using StreamWriter writer = new StreamWriter(filename);
             VersionTools vt = new VersionTools();
             writer.WriteLine("BEGIN:VCALENDAR");
             writer.WriteLine("PRODID:-//ORTODOXICAL//" + vt.Version + "//");
@@ -231,8 +233,7 @@ namespace OrthodoxIcal
 
         public void LoadData()
         {
-            XmlTextReader reader;
-            reader = new XmlTextReader(_filename);
+            using XmlTextReader reader = new XmlTextReader(_filename);
             // No resolver, so external entities and DTDs referenced by the file are not fetched.
             reader.XmlResolver = null;
             // Files without a version attribute on <data> are treated as the current format 3.

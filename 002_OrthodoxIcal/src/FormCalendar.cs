@@ -36,8 +36,7 @@ namespace OrthodoxIcal {
         Dictionary<string, Color> colors = new Dictionary<string, Color>();
         /// <summary>
         /// Gives each category a colour in the order it is first seen, and repeated calls keep that
-        /// colour. The ninth and every later category share the default colour. Cases 3 and 5
-        /// return the same value.
+        /// colour. The ninth and every later category share the default colour.
         /// </summary>
         private Color GetColor(string cat) {
             if (colors.ContainsKey(cat)) return colors[cat];
@@ -60,7 +59,7 @@ namespace OrthodoxIcal {
                     result = Color.FromArgb(236, 228, 241);
                     break;
                 case 5:
-                    result = Color.FromArgb(198, 217, 240);
+                    result = Color.FromArgb(252, 228, 214);
                     break;
                 case 6:
                     result = Color.FromArgb(250, 208, 225);
@@ -119,10 +118,12 @@ namespace OrthodoxIcal {
                 foreColor = ControlPaint.Dark(backColor);
 
                 r = new Rectangle(e.Rect.Left + 1, e.Rect.Top + datestrHeight, e.Rect.Width - 3, eventHeight + 1);
-                e.Graphics.DrawRectangle(new Pen(foreColor), r);
+                using (Pen pen = new Pen(foreColor))
+                    e.Graphics.DrawRectangle(pen, r);
 
                 r2 = new Rectangle(e.Rect.Left + 2, e.Rect.Top + datestrHeight + 1, e.Rect.Width - 4, eventHeight);
-                e.Graphics.FillRectangle(new SolidBrush(backColor), r2);
+                using (Brush fill = new SolidBrush(backColor))
+                    e.Graphics.FillRectangle(fill, r2);
                 // Semi-transparent pixels in the background colour soften the four corners of each
                 // bar's outline.
                 b = new SolidBrush(Color.FromArgb(200, e.State == DrawState.Selected ? (SystemColors.Highlight) : backColor));
@@ -130,6 +131,7 @@ namespace OrthodoxIcal {
                 e.Graphics.FillRectangle(b, r.Left, r.Bottom, 1, 1);
                 e.Graphics.FillRectangle(b, r.Right, r.Top, 1, 1);
                 e.Graphics.FillRectangle(b, r.Right, r.Bottom, 1, 1);
+                b.Dispose();
 
                 TextRenderer.DrawText(e.Graphics, c.Items[i].Title, this.Font, new Rectangle(e.Rect.Left + 2, e.Rect.Top + datestrHeight + 1, e.Rect.Width - 4, eventHeight), foreColor, backColor, TextFormatFlags.EndEllipsis);
                 datestrHeight += eventHeight + 3;

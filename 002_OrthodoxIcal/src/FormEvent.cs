@@ -122,7 +122,7 @@ namespace OrthodoxIcal
 		}
 		private void lbEventStart_Click(object sender, EventArgs e)
 		{
-            FormDate fr = new FormDate();
+            using FormDate fr = new FormDate();
             fr.Date.Assign(Data.Start);
             fr.ShowDialog();
             // Data.Start changes only on OK, and Cancel leaves it as it was.
@@ -136,7 +136,7 @@ namespace OrthodoxIcal
 		{
             if((Data.Kind == EventKinds.Period) || (Data.Kind == EventKinds.DayInPeriod))
             {
-                FormDate fr = new FormDate();
+                using FormDate fr = new FormDate();
                 fr.Date.Assign(Data.End);
                 fr.ShowDialog();
                 if(fr.DialogResult == DialogResult.OK)
@@ -150,7 +150,7 @@ namespace OrthodoxIcal
 		{
             if(Data.Kind == EventKinds.DayInPeriod)
             {
-                FormDay fr = new FormDay();
+                using FormDay fr = new FormDay();
                 fr.Day = Data.Day;
                 fr.ShowDialog();
                 if(fr.DialogResult == DialogResult.OK)

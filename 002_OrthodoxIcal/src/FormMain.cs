@@ -53,7 +53,7 @@ namespace OrthodoxIcal
 
 		void sbAbout_Click(object sender, EventArgs e)
 		{
-			FormAbout form = new FormAbout();
+			using FormAbout form = new FormAbout();
 			form.ShowDialog();
 		}
 		
@@ -133,7 +133,7 @@ namespace OrthodoxIcal
 		void sbEventAdd_Click(object sender, EventArgs e)
 		{
 			Event newEvent = new Event();
-			FormEvent form = new FormEvent();
+			using FormEvent form = new FormEvent();
 			form.Data.Assign(newEvent);
 			form.Cats = GetCats();
 			if (form.ShowDialog() == DialogResult.OK)
@@ -206,7 +206,8 @@ namespace OrthodoxIcal
 			// after the title's width on the same row.
 			Size size = e.Graphics.MeasureString(evt.Title, this.Font).ToSize();
 			e.DrawBackground();
-			e.Graphics.DrawString(evt.Title, this.Font, new SolidBrush(e.Item.ForeColor), e.Bounds);
+			using (Brush brush = new SolidBrush(e.Item.ForeColor))
+				e.Graphics.DrawString(evt.Title, this.Font, brush, e.Bounds);
 			
 			// Notes are drawn only when they are not an empty string; a null value would still
 			// pass this check.
@@ -285,7 +286,7 @@ namespace OrthodoxIcal
 			if (lvEvents.SelectedItems.Count > 0)
 			{
 				Event evt = (Event) lvEvents.SelectedItems[0].Tag;
-				FormEvent form = new FormEvent();
+				using FormEvent form = new FormEvent();
 				form.Data.Assign(evt);
 				form.Cats = GetCats();
 				if (form.ShowDialog() == DialogResult.OK)
@@ -323,7 +324,7 @@ namespace OrthodoxIcal
 
 		void sbExport_Click(object sender, EventArgs e)
 		{
-			FormExport form = new FormExport();
+			using FormExport form = new FormExport();
 			form.Cats = GetCats();
 			// The export dialog always lists the "no category" group, even when every event has a
 			// category, so it can be chosen on its own.
@@ -441,7 +442,7 @@ namespace OrthodoxIcal
 
 		void sbPreview_Click(object sender, EventArgs e)
 		{
-			FormCalendar form = new FormCalendar(events);
+			using FormCalendar form = new FormCalendar(events);
 			config.AddForm(form);
 			form.ShowDialog();
 		}

@@ -55,14 +55,15 @@ public class SimpleGrid : UserControl
         set
         {
             // An accepted row scrolls into view. A row above the view becomes the top row, and a
-            // row below it advances TopRow until the row fits entirely.
+            // row below it advances TopRow until the row fits entirely, or until it is the top row
+            // when the grid is lower than one row.
             if (value >= 0 && value < rowsCount)
             {
                 selectedRow = value;
                 if (selectedRow < topRow)
                     topRow = selectedRow;
                 else
-                    while (!IsCellFullyVisible(selectedRow, 0))
+                    while (topRow < selectedRow && !IsCellFullyVisible(selectedRow, 0))
                         topRow += 1;
                 Refresh();
                 // The event fires on every accepted set, even when the value does not change.
@@ -184,9 +185,9 @@ public class SimpleGrid : UserControl
 
     private void SimpleGrid_Paint(object sender, PaintEventArgs e)
     {
-        var pen = new Pen(lineColor);
-        var bgBrush = new SolidBrush(SystemColors.Window);
-        var selBrush = new SolidBrush(SystemColors.Highlight);
+        using var pen = new Pen(lineColor);
+        using var bgBrush = new SolidBrush(SystemColors.Window);
+        using var selBrush = new SolidBrush(SystemColors.Highlight);
         for (int rowIndex = 0; rowIndex < rowsCount; rowIndex++)
         {
             for (int colIndex = 0; colIndex < colsCount; colIndex++)
