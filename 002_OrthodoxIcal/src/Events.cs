@@ -180,7 +180,7 @@ namespace OrthodoxIcal
         public void CreateIcsFile(string filename, int year, List<string> cats, bool combine, string splitter)
         {
             // Rebuilt on every export, so no events carry over from a previous call.
-            icsEvents = new List<OrthodoxIcal.IcsEventInfo>();
+            icsEvents = new List<IcsEventInfo>();
 
             using StreamWriter writer = new StreamWriter(filename);
             VersionTools vt = new VersionTools();

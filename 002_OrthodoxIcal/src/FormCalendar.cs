@@ -84,7 +84,7 @@ namespace OrthodoxIcal {
 
         #region SimpleGrid
 
-        private void DrawCellEventHandler(object sender, DrawCellEventArgs e) {
+        private void grid_DrawCell(object sender, DrawCellEventArgs e) {
             CalendarCell c = cells[e.Row, e.Col];
 
             string datestr = c.Date.Day.ToString() + ' ' + DateNames.Month(c.Date.Month);
@@ -149,7 +149,7 @@ namespace OrthodoxIcal {
             Dictionary<DateTime, CalendarCell> dateItemsMap = new Dictionary<DateTime, CalendarCell>();
 
             DateTime dt = new DateTime(year, 1, 1);
-            DateTime до = new DateTime(year, 12, 31);
+            DateTime lastDay = new DateTime(year, 12, 31);
 
             // Steps back to the Monday on or before 1 January, so the first row can start with
             // days of the previous year. Example: if 1 January is a Thursday, the grid starts
@@ -165,7 +165,7 @@ namespace OrthodoxIcal {
                 for (int c = 0; c < cells.GetLength(1); c++) {
                     cells[r, c] = new CalendarCell();
                     cells[r, c].Date = dt;
-                    if (dt == до) {
+                    if (dt == lastDay) {
                         row = r;
                     }
                   
@@ -264,7 +264,7 @@ namespace OrthodoxIcal {
             // Gives room for maxItems bars plus the date line, each one text line high plus 3
             // pixels. Example: 2 bars at a 15-pixel line height give 3 × 18 = 54 pixels.
             grid.RowHeight = (maxItems + 1) * (TextRenderer.MeasureText("Событие", this.Font).Height + 3);
-            grid.DrawCellEvent += new DrawCellEventHandler(this.DrawCellEventHandler);
+            grid.DrawCellEvent += new DrawCellEventHandler(grid_DrawCell);
             grid.SelectionChange += new EventHandler(grid_SelectionChange);
             grid.Focus();
             // Sends a Down key to the freshly focused grid before GoToDate sets the selection.
