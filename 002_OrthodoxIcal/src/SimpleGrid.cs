@@ -13,8 +13,6 @@ public class SimpleGrid : UserControl
     private int topRow = 0;
     private int selectedRow = 0;
     private int selectedCol = 0;
-    private DrawCellEventHandler DrawCellEventHandlerEvent;
-    private EventHandler SelectionChangeEventHandler;
     private System.ComponentModel.IContainer components;
 
     public int RowsCount
@@ -67,8 +65,8 @@ public class SimpleGrid : UserControl
                         topRow += 1;
                 Refresh();
                 // The event fires on every accepted set, even when the value does not change.
-                if (SelectionChangeEventHandler != null)
-                    SelectionChangeEventHandler(this, EventArgs.Empty);
+                if (SelectionChange != null)
+                    SelectionChange(this, EventArgs.Empty);
             }
         }
     }
@@ -84,8 +82,8 @@ public class SimpleGrid : UserControl
             {
                 selectedCol = value;
                 Refresh();
-                if (SelectionChangeEventHandler != null)
-                    SelectionChangeEventHandler(this, EventArgs.Empty);
+                if (SelectionChange != null)
+                    SelectionChange(this, EventArgs.Empty);
             }
         }
     }
@@ -96,17 +94,9 @@ public class SimpleGrid : UserControl
         set { lineColor = value; Refresh(); }
     }
 
-    public event DrawCellEventHandler DrawCellEvent
-    {
-        add { DrawCellEventHandlerEvent = (DrawCellEventHandler)System.Delegate.Combine(DrawCellEventHandlerEvent, value); }
-        remove { DrawCellEventHandlerEvent = (DrawCellEventHandler)System.Delegate.Remove(DrawCellEventHandlerEvent, value); }
-    }
+    public event DrawCellEventHandler DrawCellEvent;
 
-    public event EventHandler SelectionChange
-    {
-        add { SelectionChangeEventHandler = (EventHandler)System.Delegate.Combine(SelectionChangeEventHandler, value); }
-        remove { SelectionChangeEventHandler = (EventHandler)System.Delegate.Remove(SelectionChangeEventHandler, value); }
-    }
+    public event EventHandler SelectionChange;
     /// <summary>
     /// The defaults are a 5x5 grid with 50-pixel rows.
     /// </summary>
@@ -212,7 +202,7 @@ public class SimpleGrid : UserControl
                     else
                         e.Graphics.FillRectangle(bgBrush, cellRect);
                     // Handlers receive the inset rectangle and the absolute row index.
-                    if (DrawCellEventHandlerEvent != null)
+                    if (DrawCellEvent != null)
                     {
                         var args = new DrawCellEventArgs();
                         args.Graphics = e.Graphics;
@@ -223,7 +213,7 @@ public class SimpleGrid : UserControl
                             args.State = DrawState.Selected;
                         else
                             args.State = DrawState.Regular;
-                        DrawCellEventHandlerEvent(this, args);
+                        DrawCellEvent(this, args);
                     }
                 }
             }
